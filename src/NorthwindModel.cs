@@ -1,8 +1,16 @@
 using System;
 using System.ComponentModel;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Metadata.Edm;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
+
+[assembly: EdmSchemaAttribute()]
+[assembly: EdmRelationshipAttribute("NorthwindModel", "FK_Products_Categories", "Categories", RelationshipMultiplicity.ZeroOrOne, typeof(Ex._05.Category), "Products", RelationshipMultiplicity.Many, typeof(Ex._05.Product))]
+[assembly: EdmRelationshipAttribute("NorthwindModel", "FK_Orders_Customers", "Customers", RelationshipMultiplicity.ZeroOrOne, typeof(Ex._05.Customer), "Orders", RelationshipMultiplicity.Many, typeof(Ex._05.Order))]
+[assembly: EdmRelationshipAttribute("NorthwindModel", "CustomerCustomerDemo", "CustomerDemographics", RelationshipMultiplicity.Many, typeof(Ex._05.CustomerDemographic), "Customers", RelationshipMultiplicity.Many, typeof(Ex._05.Customer))]
+[assembly: EdmRelationshipAttribute("NorthwindModel", "FK_Territories_Region", "Region", RelationshipMultiplicity.One, typeof(Ex._05.Region), "Territories", RelationshipMultiplicity.Many, typeof(Ex._05.Territory), true)]
+[assembly: EdmRelationshipAttribute("NorthwindModel", "EmployeeTerritories", "Employees", RelationshipMultiplicity.Many, typeof(Ex._05.Employee), "Territories", RelationshipMultiplicity.Many, typeof(Ex._05.Territory))]
 
 namespace Ex._05
 {
@@ -196,7 +204,7 @@ namespace Ex._05
             {
                 // The same key guard as CategoryID. Here != compares string contents, not
                 // references.
-                if (_CustomerID != value)
+                if (_CustomerID != value || value == null)
                 {
                     ReportPropertyChanging("CustomerID");
                     _CustomerID = StructuralObject.SetValidValue(value, false);
@@ -465,7 +473,7 @@ namespace Ex._05
             }
             set
             {
-                if (_CustomerTypeID != value)
+                if (_CustomerTypeID != value || value == null)
                 {
                     ReportPropertyChanging("CustomerTypeID");
                     _CustomerTypeID = StructuralObject.SetValidValue(value, false);
@@ -518,6 +526,338 @@ namespace Ex._05
                 }
             }
         }
+
+        #endregion
+    }
+    
+    [EdmEntityType(NamespaceName="NorthwindModel", Name="Employee")]
+    [Serializable()]
+    [DataContract(IsReference=true)]
+    public class Employee : EntityObject
+    {
+        #region Primitive Properties
+        
+        [EdmScalarProperty(EntityKeyProperty=true, IsNullable=false)]
+        [DataMember()]
+        public global::System.Int32 EmployeeID
+        {
+            get
+            {
+                return _EmployeeID;
+            }
+            set
+            {
+                if (_EmployeeID != value)
+                {
+                    ReportPropertyChanging("EmployeeID");
+                    _EmployeeID = StructuralObject.SetValidValue(value);
+                    ReportPropertyChanged("EmployeeID");
+                }
+            }
+        }
+        private global::System.Int32 _EmployeeID;
+        
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=false)]
+        [DataMember()]
+        public global::System.String LastName
+        {
+            get
+            {
+                return _LastName;
+            }
+            set
+            {
+                ReportPropertyChanging("LastName");
+                _LastName = StructuralObject.SetValidValue(value, false);
+                ReportPropertyChanged("LastName");
+            }
+        }
+        private global::System.String _LastName;
+        
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=false)]
+        [DataMember()]
+        public global::System.String FirstName
+        {
+            get
+            {
+                return _FirstName;
+            }
+            set
+            {
+                ReportPropertyChanging("FirstName");
+                _FirstName = StructuralObject.SetValidValue(value, false);
+                ReportPropertyChanged("FirstName");
+            }
+        }
+        private global::System.String _FirstName;
+
+        #endregion
+    }
+    
+    [EdmEntityType(NamespaceName="NorthwindModel", Name="Order")]
+    [Serializable()]
+    [DataContract(IsReference=true)]
+    public class Order : EntityObject
+    {
+        #region Primitive Properties
+        
+        [EdmScalarProperty(EntityKeyProperty=true, IsNullable=false)]
+        [DataMember()]
+        public global::System.Int32 OrderID
+        {
+            get
+            {
+                return _OrderID;
+            }
+            set
+            {
+                if (_OrderID != value)
+                {
+                    ReportPropertyChanging("OrderID");
+                    _OrderID = StructuralObject.SetValidValue(value);
+                    ReportPropertyChanged("OrderID");
+                }
+            }
+        }
+        private global::System.Int32 _OrderID;
+
+        #endregion
+    }
+    
+    [EdmEntityType(NamespaceName="NorthwindModel", Name="Order_Detail")]
+    [Serializable()]
+    [DataContract(IsReference=true)]
+    public class Order_Detail : EntityObject
+    {
+        #region Primitive Properties
+        
+        [EdmScalarProperty(EntityKeyProperty=true, IsNullable=false)]
+        [DataMember()]
+        public global::System.Int32 OrderID
+        {
+            get
+            {
+                return _OrderID;
+            }
+            set
+            {
+                if (_OrderID != value)
+                {
+                    ReportPropertyChanging("OrderID");
+                    _OrderID = StructuralObject.SetValidValue(value);
+                    ReportPropertyChanged("OrderID");
+                }
+            }
+        }
+        private global::System.Int32 _OrderID;
+        
+        [EdmScalarProperty(EntityKeyProperty=true, IsNullable=false)]
+        [DataMember()]
+        public global::System.Int32 ProductID
+        {
+            get
+            {
+                return _ProductID;
+            }
+            set
+            {
+                if (_ProductID != value)
+                {
+                    ReportPropertyChanging("ProductID");
+                    _ProductID = StructuralObject.SetValidValue(value);
+                    ReportPropertyChanged("ProductID");
+                }
+            }
+        }
+        private global::System.Int32 _ProductID;
+
+        #endregion
+    }
+    
+    [EdmEntityType(NamespaceName="NorthwindModel", Name="Product")]
+    [Serializable()]
+    [DataContract(IsReference=true)]
+    public class Product : EntityObject
+    {
+        #region Primitive Properties
+        
+        [EdmScalarProperty(EntityKeyProperty=true, IsNullable=false)]
+        [DataMember()]
+        public global::System.Int32 ProductID
+        {
+            get
+            {
+                return _ProductID;
+            }
+            set
+            {
+                if (_ProductID != value)
+                {
+                    ReportPropertyChanging("ProductID");
+                    _ProductID = StructuralObject.SetValidValue(value);
+                    ReportPropertyChanged("ProductID");
+                }
+            }
+        }
+        private global::System.Int32 _ProductID;
+        
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=false)]
+        [DataMember()]
+        public global::System.String ProductName
+        {
+            get
+            {
+                return _ProductName;
+            }
+            set
+            {
+                ReportPropertyChanging("ProductName");
+                _ProductName = StructuralObject.SetValidValue(value, false);
+                ReportPropertyChanged("ProductName");
+            }
+        }
+        private global::System.String _ProductName;
+
+        #endregion
+    }
+    
+    [EdmEntityType(NamespaceName="NorthwindModel", Name="Region")]
+    [Serializable()]
+    [DataContract(IsReference=true)]
+    public class Region : EntityObject
+    {
+        #region Primitive Properties
+        
+        [EdmScalarProperty(EntityKeyProperty=true, IsNullable=false)]
+        [DataMember()]
+        public global::System.Int32 RegionID
+        {
+            get
+            {
+                return _RegionID;
+            }
+            set
+            {
+                if (_RegionID != value)
+                {
+                    ReportPropertyChanging("RegionID");
+                    _RegionID = StructuralObject.SetValidValue(value);
+                    ReportPropertyChanged("RegionID");
+                }
+            }
+        }
+        private global::System.Int32 _RegionID;
+        
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=false)]
+        [DataMember()]
+        public global::System.String RegionDescription
+        {
+            get
+            {
+                return _RegionDescription;
+            }
+            set
+            {
+                ReportPropertyChanging("RegionDescription");
+                _RegionDescription = StructuralObject.SetValidValue(value, false);
+                ReportPropertyChanged("RegionDescription");
+            }
+        }
+        private global::System.String _RegionDescription;
+
+        #endregion
+    }
+    
+    [EdmEntityType(NamespaceName="NorthwindModel", Name="Shipper")]
+    [Serializable()]
+    [DataContract(IsReference=true)]
+    public class Shipper : EntityObject
+    {
+        #region Primitive Properties
+        
+        [EdmScalarProperty(EntityKeyProperty=true, IsNullable=false)]
+        [DataMember()]
+        public global::System.Int32 ShipperID
+        {
+            get
+            {
+                return _ShipperID;
+            }
+            set
+            {
+                if (_ShipperID != value)
+                {
+                    ReportPropertyChanging("ShipperID");
+                    _ShipperID = StructuralObject.SetValidValue(value);
+                    ReportPropertyChanged("ShipperID");
+                }
+            }
+        }
+        private global::System.Int32 _ShipperID;
+        
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=false)]
+        [DataMember()]
+        public global::System.String CompanyName
+        {
+            get
+            {
+                return _CompanyName;
+            }
+            set
+            {
+                ReportPropertyChanging("CompanyName");
+                _CompanyName = StructuralObject.SetValidValue(value, false);
+                ReportPropertyChanged("CompanyName");
+            }
+        }
+        private global::System.String _CompanyName;
+
+        #endregion
+    }
+    
+    [EdmEntityType(NamespaceName="NorthwindModel", Name="Supplier")]
+    [Serializable()]
+    [DataContract(IsReference=true)]
+    public class Supplier : EntityObject
+    {
+        #region Primitive Properties
+        
+        [EdmScalarProperty(EntityKeyProperty=true, IsNullable=false)]
+        [DataMember()]
+        public global::System.Int32 SupplierID
+        {
+            get
+            {
+                return _SupplierID;
+            }
+            set
+            {
+                if (_SupplierID != value)
+                {
+                    ReportPropertyChanging("SupplierID");
+                    _SupplierID = StructuralObject.SetValidValue(value);
+                    ReportPropertyChanged("SupplierID");
+                }
+            }
+        }
+        private global::System.Int32 _SupplierID;
+        
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=false)]
+        [DataMember()]
+        public global::System.String CompanyName
+        {
+            get
+            {
+                return _CompanyName;
+            }
+            set
+            {
+                ReportPropertyChanging("CompanyName");
+                _CompanyName = StructuralObject.SetValidValue(value, false);
+                ReportPropertyChanged("CompanyName");
+            }
+        }
+        private global::System.String _CompanyName;
 
         #endregion
     }

@@ -1,5 +1,5 @@
 using System;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.ComponentModel;
 using System.Xml.Serialization;
@@ -52,12 +52,12 @@ namespace Ex._05
             {
                 // Only the key setter skips unchanged values, so re-assigning the same TerritoryID
                 // never reports a change to the key of a tracked entity.
-                if (_TerritoryID != value)
+                if (_TerritoryID != value || value == null)
                 {
                     this.ReportPropertyChanging("TerritoryID");
                     // With isNullable false, SetValidValue throws on null, so TerritoryID can
                     // never be set to null.
-                    _TerritoryID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                    _TerritoryID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                     this.ReportPropertyChanged("TerritoryID");
                 }
             }
@@ -76,7 +76,7 @@ namespace Ex._05
                 // change and can mark the property as modified.
                 this.ReportPropertyChanging("TerritoryDescription");
                 // Null is rejected here, just as it is for the key.
-                _TerritoryDescription = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _TerritoryDescription = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("TerritoryDescription");
             }
         }
